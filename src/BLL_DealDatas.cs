@@ -25,7 +25,6 @@ namespace BLL_DealData
         {
             DataTable dt = new DataTable();
             dt = DAL_DealDatas.Balance(UserVIPNO);
-            object result = new object();
             List<Model_Balance> modelResult = new List<Model_Balance>();
             // With no row for this number the caller still gets a one-element list of "0" strings,
             // so the JSON is never an empty array.
@@ -38,7 +37,6 @@ namespace BLL_DealData
                     DoIntegral = "0",
                     AllConsume = "0"
                 });
-                result = modelResult;
             }
             // Every returned row becomes one element, so duplicate rows give several balances;
             // values are trimmed strings, and a DBNull column becomes "".
@@ -54,8 +52,7 @@ namespace BLL_DealData
             }
             // The list is always serialized as a JSON array, even with one member, so callers must
             // read element zero.
-            result = modelResult;
-            return JsonConvert.SerializeObject(result);
+            return JsonConvert.SerializeObject(modelResult);
         }
 
         #endregion
